@@ -27,9 +27,8 @@ public class SDKManager : MonoBehaviour
     {
         if (instance == null)
         {
-            // Creating a MonoBehaviour with new gives an object with no GameObject, so this
-            // instance gets no Awake, Start or Update; the static field is never assigned anywhere
-            // else.
+            // Only before the scene's SDKManager has awoken: an object with no GameObject that
+            // gets no Awake, Start or Update.
             instance = new SDKManager(); ;
         }
         return instance;
@@ -44,6 +43,7 @@ public class SDKManager : MonoBehaviour
     void Awake()
     {
         this.gameObject.name = "SDKManager";
+        instance = this;
         // Kept across scene loads; the renamed object is likely the target of messages sent back
         // from the activity, so the name must stay as is.
         DontDestroyOnLoad(this.gameObject);
