@@ -52,6 +52,7 @@ public static class Program
     static bool Run(string[] words)
     {
         string command = words.Length > 1 ? words[0] : string.Empty;
+        MethodInfo method = command == "call" ? typeof(SDKManager).GetMethod(words[1]) : null;
         if (command == "wait")
         {
             for (int i = (int)Math.Round(float.Parse(words[1], CultureInfo.InvariantCulture) / 0.1f); i > 0; i--)
@@ -77,9 +78,8 @@ public static class Program
         {
             AndroidJavaObject.Answer(words[1], words[2]);
         }
-        else if (command == "call" && typeof(SDKManager).GetMethod(words[1]) != null)
+        else if (method != null)
         {
-            MethodInfo method = typeof(SDKManager).GetMethod(words[1]);
             object[] values = method.GetParameters()
                 .Select((p, i) => i + 2 < words.Length
                     ? Convert.ChangeType(words[i + 2], p.ParameterType, CultureInfo.InvariantCulture)
