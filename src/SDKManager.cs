@@ -36,7 +36,7 @@ public class SDKManager : MonoBehaviour
 
     /// <summary>
     /// Static and only ever set to true, so once any SDKManager awakes off Android or with a type
-    /// other than AD, every guarded call stays a no-op for the rest of the process.
+    /// other than AD, every guarded call skips the activity for the rest of the process.
     /// </summary>
     static bool Hide;
 
@@ -283,11 +283,12 @@ public class SDKManager : MonoBehaviour
         }
     }
 
-    /// <summary>
-    /// No Hide guard here, so calling this outside Android tries to create the Java class anyway.
-    /// </summary>
     public bool isRewardHide(int param)
     {
+        if (Hide)
+        {
+            return false;
+        }
         using (AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
         {
             AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject>("currentActivity");
@@ -656,6 +657,11 @@ public class SDKManager : MonoBehaviour
     public void Quit_Unity()
     {
         print("SDKQuit");
+        if (Hide)
+        {
+            Application.Quit();
+            return;
+        }
         using (AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
         {
             AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject>("currentActivity");

@@ -137,7 +137,7 @@ public class QueryTests : SceneTest
         Assert.Equal(android, manager.InterstitialAdHide2("id", 1));
         Assert.Equal(android, manager.isNativeInterstitialAdHide(1));
         Assert.Equal(android, manager.isNativeInterstitialAdHide2("id", 1));
-        Assert.True(manager.isRewardHide(101));
+        Assert.Equal(android, manager.isRewardHide(101));
     }
 }
 
