@@ -29,7 +29,7 @@ public class SDKManager : MonoBehaviour
         {
             // Only before the scene's SDKManager has awoken: an object with no GameObject that
             // gets no Awake, Start or Update.
-            instance = new SDKManager(); ;
+            instance = new SDKManager();
         }
         return instance;
     }
@@ -179,7 +179,7 @@ public class SDKManager : MonoBehaviour
                     UInitFullScreenVideo("mix_2", "3684", 2, 300);
                     UInitReward("mix_101", string.Empty, 101, 300);
                 }
-                else if (type.Contains(("MM")))
+                else if (type.Contains("MM"))
                 {
                     UInitBanner("mix_0", "4249", 0, 300);
                     StartCoroutine(ShowBanner(1.5f));
@@ -187,7 +187,7 @@ public class SDKManager : MonoBehaviour
                     UInitFullScreenVideo("mix_2", "4248", 2, 300);
                     UInitReward("mix_101", string.Empty, 101, 300);
                 }
-                else if (type.Contains(("7723")))
+                else if (type.Contains("7723"))
                 {
                     UInitBanner("mix_0", "4857", 1, 300);
                     StartCoroutine(ShowBanner(1.5f));
@@ -195,7 +195,7 @@ public class SDKManager : MonoBehaviour
                     UInitFullScreenVideo("mix_2", "4856", 2, 300);
                     UInitReward("mix_101", string.Empty, 101, 300);
                 }
-                else if (type.Contains(("美图")))
+                else if (type.Contains("美图"))
                 {
                     // Login here is called on the activity with the activity itself as argument,
                     // unlike the argument-less ULeisureButton.ULogin used for oppo.
